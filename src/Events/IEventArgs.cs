@@ -1,0 +1,7 @@
+namespace GDRomExplorer.Events
+{
+	public interface IEventArgs<T>
+	{
+		T Value { get; }
+	}
+}
