@@ -14,11 +14,11 @@ namespace GDRomExplorer.ShellDataTransfert
     public class DataObjectEx : DataObject, System.Runtime.InteropServices.ComTypes.IDataObject
     {
         /// <summary>
-        /// Mirrors the Win32 FILEDESCRIPTOR. CharSet.Auto marshals the name as 260 UTF-16
-        /// characters, which is the layout FileGroupDescriptorW expects. That gives
-        /// 4+16+8+8+4+24+8+520 = 592 bytes per entry.
+        /// Mirrors the Win32 FILEDESCRIPTOR. CharSet.Unicode marshals the name as 260 UTF-16
+        /// characters on every runtime, which is the layout FileGroupDescriptorW expects. That
+        /// gives 4+16+8+8+4+24+8+520 = 592 bytes per entry.
         /// </summary>
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         private struct FILEDESCRIPTOR
         {
             public uint dwFlags;
