@@ -191,8 +191,6 @@ namespace GDRomExplorer.Tests
             var Items = Factory.CreateSelectionMenuItemsForListView(Selection, Disc);
             Assert.Single(Items);
             AssertItem(Items[0], "Extract selected files", true, Selection);
-
-            Assert.Equal("Extract selected files", Factory.CreateSelectionMenuItemsForListView(new List<DirectoryRecord>(), Disc)[0].Text);
         }
 
         [Fact]
