@@ -109,6 +109,22 @@ namespace GDRomExplorer.Tests
         }
 
         [Fact]
+        public void ComDescriptorBlockIsAskedOfGlobalMemoryAlone()
+        {
+            GetComData(1, TYMED.TYMED_ISTREAM);
+            foreach (var Tymed in new[] { TYMED.TYMED_HGLOBAL | TYMED.TYMED_ISTREAM, TYMED.TYMED_HGLOBAL | TYMED.TYMED_ENHMF })
+            {
+                var Format = new FORMATETC { cfFormat = (short)DataFormats.GetFormat("FileGroupDescriptorW").Id, lindex = -1, tymed = Tymed, dwAspect = DVASPECT.DVASPECT_CONTENT };
+                var Medium = new STGMEDIUM();
+                // The base DataObject fills the block in, but Mono's leaves GetDataHere
+                // unimplemented, so there only the medium handed to it is checked.
+                var Error = Record.Exception(() => ((ComDataObject)DataObject).GetData(ref Format, out Medium));
+                Assert.True(Error == null || Error is NotImplementedException);
+                Assert.Equal(TYMED.TYMED_HGLOBAL, Medium.tymed);
+            }
+        }
+
+        [Fact]
         public void ComGetDataRefusesUnsupportedTymed()
         {
             var Error = Assert.ThrowsAny<Exception>(() => GetComData(1, TYMED.TYMED_FILE));

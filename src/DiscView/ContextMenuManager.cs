@@ -10,8 +10,8 @@ namespace GDRomExplorer.DiscView
     {
         private MenuItemFactory Context;
         /// <summary>
-        /// Only the most recently shown menu is tracked, so at most that one is closed before the
-        /// next is shown.
+        /// Only the most recently shown menu is tracked, so at most that one is closed and disposed
+        /// before the next is shown.
         /// </summary>
         private ContextMenuStrip LastDisplayedContextMenu = null;
 
@@ -57,6 +57,8 @@ namespace GDRomExplorer.DiscView
             if (LastDisplayedContextMenu != null)
             {
                 LastDisplayedContextMenu.Close();
+                LastDisplayedContextMenu.Dispose();
+                LastDisplayedContextMenu = null;
             }
         }
 

@@ -123,9 +123,9 @@ namespace GDRomExplorer.ShellDataTransfert
 
             if (GetTymedUseable(formatetc.tymed))
             {
-                // A stream is preferred whenever the caller's mask includes it, even if other
-                // media are offered too.
-                if ((formatetc.tymed & TYMED.TYMED_ISTREAM) != 0)
+                // File contents go out as a stream whenever the caller's mask includes it, even if
+                // other media are offered too.
+                if (formatetc.cfFormat == (short)DataFormats.GetFormat("FileContents").Id && (formatetc.tymed & TYMED.TYMED_ISTREAM) != 0)
                 {
                     medium.tymed = TYMED.TYMED_ISTREAM;
                     // Stays zero when the index is past the end or the file has no Data, so the
@@ -140,9 +140,24 @@ namespace GDRomExplorer.ShellDataTransfert
                 }
                 else
                 {
-                    // Every other medium is filled by the base DataObject through GetDataHere.
-                    medium.tymed = formatetc.tymed;
-                    ((System.Runtime.InteropServices.ComTypes.IDataObject)this).GetDataHere(ref formatetc, ref medium);
+                    // Every other medium is filled by the base DataObject through GetDataHere, which
+                    // writes global memory into a handle that must be allocated beforehand.
+                    medium.tymed = (formatetc.tymed & TYMED.TYMED_HGLOBAL) != 0 ? TYMED.TYMED_HGLOBAL : formatetc.tymed;
+                    if (medium.tymed == TYMED.TYMED_HGLOBAL)
+                        medium.unionmember = Marshal.AllocHGlobal(1);
+                    try
+                    {
+                        ((System.Runtime.InteropServices.ComTypes.IDataObject)this).GetDataHere(ref formatetc, ref medium);
+                    }
+                    catch
+                    {
+                        if (medium.tymed == TYMED.TYMED_HGLOBAL)
+                        {
+                            Marshal.FreeHGlobal(medium.unionmember);
+                            medium.unionmember = IntPtr.Zero;
+                        }
+                        throw;
+                    }
                 }
             }
             else
@@ -207,6 +222,7 @@ namespace GDRomExplorer.ShellDataTransfert
 
                 fileDescriptor.ftLastWriteTime = FileTime;
                 fileDescriptor.ftCreationTime = FileTime;
+                fileDescriptor.ftLastAccessTime = FileTime;
 
                 // Example: 5,000,000,000 bytes gives a high part of 1 and a low part of
                 // 705,032,704.
@@ -281,7 +297,7 @@ namespace GDRomExplorer.ShellDataTransfert
             // Begin, Current and End, so the cast maps them directly.
             long newPosition = fileStream.Seek(dlibMove, (SeekOrigin)dwOrigin);
             if (plibNewPosition != IntPtr.Zero)
-                Marshal.WriteInt32(plibNewPosition, (int)newPosition);
+                Marshal.WriteInt64(plibNewPosition, newPosition);
         }
 
         public void Clone(out IStream ppstm)
