@@ -115,8 +115,9 @@ namespace GDRomExplorer.ShellDataTransfert
         [SecurityPermissionAttribute(SecurityAction.Demand, Flags = SecurityPermissionFlag.UnmanagedCode)]
         void System.Runtime.InteropServices.ComTypes.IDataObject.GetData(ref FORMATETC formatetc, out STGMEDIUM medium)
         {
+            bool isFileContents = formatetc.cfFormat == (short)DataFormats.GetFormat("FileContents").Id;
             // We are negotiating an IStream
-            if (formatetc.cfFormat == (short)DataFormats.GetFormat("FileContents").Id)
+            if (isFileContents)
                 fileDescriptorIndex = formatetc.lindex;
 
             medium = new STGMEDIUM();
@@ -125,7 +126,7 @@ namespace GDRomExplorer.ShellDataTransfert
             {
                 // File contents go out as a stream whenever the caller's mask includes it, even if
                 // other media are offered too.
-                if (formatetc.cfFormat == (short)DataFormats.GetFormat("FileContents").Id && (formatetc.tymed & TYMED.TYMED_ISTREAM) != 0)
+                if (isFileContents && (formatetc.tymed & TYMED.TYMED_ISTREAM) != 0)
                 {
                     medium.tymed = TYMED.TYMED_ISTREAM;
                     // Stays zero when the index is past the end or the file has no Data, so the
