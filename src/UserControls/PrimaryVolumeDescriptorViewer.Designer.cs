@@ -35,7 +35,7 @@ namespace GDRomExplorer.UserControls
             this.tbVolumeSetId = new System.Windows.Forms.TextBox();
             this.lbVolumeSetId = new System.Windows.Forms.Label();
             this.tbVolumeCreationDate = new System.Windows.Forms.TextBox();
-            this.lbVloumeCreationDate = new System.Windows.Forms.Label();
+            this.lbVolumeCreationDate = new System.Windows.Forms.Label();
             this.tbVolumeModificationDate = new System.Windows.Forms.TextBox();
             this.lbVolumeModificationDate = new System.Windows.Forms.Label();
             this.tbVolumeExpirationDate = new System.Windows.Forms.TextBox();
@@ -52,7 +52,7 @@ namespace GDRomExplorer.UserControls
             this.tbBibliographicFileId = new System.Windows.Forms.TextBox();
             this.lbSystemId = new System.Windows.Forms.Label();
             this.lbVolumeId = new System.Windows.Forms.Label();
-            this.nbPublisherId = new System.Windows.Forms.Label();
+            this.lbPublisherId = new System.Windows.Forms.Label();
             this.lbPreparerId = new System.Windows.Forms.Label();
             this.lbApplicationId = new System.Windows.Forms.Label();
             this.lbCopyrightFileId = new System.Windows.Forms.Label();
@@ -139,16 +139,16 @@ namespace GDRomExplorer.UserControls
             this.tbVolumeCreationDate.TabIndex = 37;
             this.tbVolumeCreationDate.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // lbVloumeCreationDate
+            // lbVolumeCreationDate
             // 
-            this.lbVloumeCreationDate.Location = new System.Drawing.Point(277, 116);
-            this.lbVloumeCreationDate.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbVloumeCreationDate.MinimumSize = new System.Drawing.Size(130, 13);
-            this.lbVloumeCreationDate.Name = "lbVloumeCreationDate";
-            this.lbVloumeCreationDate.Size = new System.Drawing.Size(133, 13);
-            this.lbVloumeCreationDate.TabIndex = 36;
-            this.lbVloumeCreationDate.Text = "Volume Creation Date:";
-            this.lbVloumeCreationDate.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.lbVolumeCreationDate.Location = new System.Drawing.Point(277, 116);
+            this.lbVolumeCreationDate.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbVolumeCreationDate.MinimumSize = new System.Drawing.Size(130, 13);
+            this.lbVolumeCreationDate.Name = "lbVolumeCreationDate";
+            this.lbVolumeCreationDate.Size = new System.Drawing.Size(133, 13);
+            this.lbVolumeCreationDate.TabIndex = 36;
+            this.lbVolumeCreationDate.Text = "Volume Creation Date:";
+            this.lbVolumeCreationDate.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // tbVolumeModificationDate
             // 
@@ -326,16 +326,16 @@ namespace GDRomExplorer.UserControls
             this.lbVolumeId.Text = "Volume ID:";
             this.lbVolumeId.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
-            // nbPublisherId
+            // lbPublisherId
             // 
-            this.nbPublisherId.Location = new System.Drawing.Point(2, 72);
-            this.nbPublisherId.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.nbPublisherId.MinimumSize = new System.Drawing.Size(107, 13);
-            this.nbPublisherId.Name = "nbPublisherId";
-            this.nbPublisherId.Size = new System.Drawing.Size(107, 13);
-            this.nbPublisherId.TabIndex = 24;
-            this.nbPublisherId.Text = "Publisher ID:";
-            this.nbPublisherId.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.lbPublisherId.Location = new System.Drawing.Point(2, 72);
+            this.lbPublisherId.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbPublisherId.MinimumSize = new System.Drawing.Size(107, 13);
+            this.lbPublisherId.Name = "lbPublisherId";
+            this.lbPublisherId.Size = new System.Drawing.Size(107, 13);
+            this.lbPublisherId.TabIndex = 24;
+            this.lbPublisherId.Text = "Publisher ID:";
+            this.lbPublisherId.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // lbPreparerId
             // 
@@ -428,7 +428,7 @@ namespace GDRomExplorer.UserControls
             this.Controls.Add(this.tbVolumeModificationDate);
             this.Controls.Add(this.lbVolumeModificationDate);
             this.Controls.Add(this.tbVolumeCreationDate);
-            this.Controls.Add(this.lbVloumeCreationDate);
+            this.Controls.Add(this.lbVolumeCreationDate);
             this.Controls.Add(this.tbBibliographicFileId);
             this.Controls.Add(this.lbBibliographicFileId);
             this.Controls.Add(this.tbAbstractFileId);
@@ -440,7 +440,7 @@ namespace GDRomExplorer.UserControls
             this.Controls.Add(this.tbPreparerId);
             this.Controls.Add(this.lbPreparerId);
             this.Controls.Add(this.tbPublisherId);
-            this.Controls.Add(this.nbPublisherId);
+            this.Controls.Add(this.lbPublisherId);
             this.Controls.Add(this.tbVolumeSetId);
             this.Controls.Add(this.lbVolumeSetId);
             this.Controls.Add(this.tbVolumeNumber);
@@ -467,7 +467,7 @@ namespace GDRomExplorer.UserControls
         private System.Windows.Forms.TextBox tbVolumeSetId;
         private System.Windows.Forms.Label lbVolumeSetId;
         private System.Windows.Forms.TextBox tbVolumeCreationDate;
-        private System.Windows.Forms.Label lbVloumeCreationDate;
+        private System.Windows.Forms.Label lbVolumeCreationDate;
         private System.Windows.Forms.TextBox tbVolumeModificationDate;
         private System.Windows.Forms.Label lbVolumeModificationDate;
         private System.Windows.Forms.TextBox tbVolumeExpirationDate;
@@ -484,7 +484,7 @@ namespace GDRomExplorer.UserControls
         private System.Windows.Forms.TextBox tbBibliographicFileId;
         private System.Windows.Forms.Label lbSystemId;
         private System.Windows.Forms.Label lbVolumeId;
-        private System.Windows.Forms.Label nbPublisherId;
+        private System.Windows.Forms.Label lbPublisherId;
         private System.Windows.Forms.Label lbPreparerId;
         private System.Windows.Forms.Label lbApplicationId;
         private System.Windows.Forms.Label lbCopyrightFileId;
