@@ -93,15 +93,15 @@ namespace GDRomExplorer.DiscView
             var menuItems = new List<ToolStripItem>();
 
             //
-            // Extract session
+            // Extract track
             //
 
             ToolStripItem menuItem;
             // Only the last path segment of the track name goes into the labels.
-            var SessionName = Path.GetFileName(Track.Name);
+            var TrackName = Path.GetFileName(Track.Name);
 
-            var ExtractSessionText = string.Format(Strings.ContextMenuItemExtract, SessionName);
-            menuItem = CreateMenuItem(ExtractSessionText, 0, Context.GetHandler(UserActions.Action.ExtractItem));
+            var ExtractTrackText = string.Format(Strings.ContextMenuItemExtract, TrackName);
+            menuItem = CreateMenuItem(ExtractTrackText, 0, Context.GetHandler(UserActions.Action.ExtractItem));
             menuItem.Enabled = Track.Session.Disc.CanExtractData;
             menuItem.Tag = Track;
             menuItems.Add(menuItem);
@@ -135,7 +135,7 @@ namespace GDRomExplorer.DiscView
                 //
                 // Convert to wav
                 // 
-                var ConvertGDDAText = String.Format(Strings.ContextMenuItemConvertAudio, SessionName);
+                var ConvertGDDAText = String.Format(Strings.ContextMenuItemConvertAudio, TrackName);
                 // Audio tracks also get a per-track conversion; any other track mode gets only the
                 // extract item.
                 menuItem = CreateMenuItem(ConvertGDDAText, 0, Context.GetHandler(UserActions.Action.ConvertGDDA));
@@ -341,8 +341,7 @@ namespace GDRomExplorer.DiscView
             }
             else if (NewSelection is InitialProgramExtended)
             {
-                var ip = NewSelection as InitialProgramExtended;
-                menuToReturn = CreateInitialProgramMenuItems(ip);
+                menuToReturn = CreateInitialProgramMenuItems(NewSelection as InitialProgramExtended);
             }
             else if (NewSelection is ImageReader.ISO9660.DirectoryRecords.DirectoryRecord)
             {
