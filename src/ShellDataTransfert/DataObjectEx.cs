@@ -209,16 +209,16 @@ namespace GDRomExplorer.ShellDataTransfert
                 fileDescriptor.dwFlags |= (uint)(FileDescriptorFlags.FD_CREATETIME | FileDescriptorFlags.FD_ACCESSTIME | FileDescriptorFlags.FD_WRITESTIME);
                 // Directories and files get different attribute values, chosen only by
                 // IsDirectory.
-                fileDescriptor.dwFileAttributes = (uint)(fileDescript.IsDirectory ? 16 : 128);
+                fileDescriptor.dwFileAttributes = (uint)(fileDescript.IsDirectory ? FileAttributes.Directory : FileAttributes.Normal);
 
                 // ToFileTime gives 100-nanosecond intervals since 1601 UTC, split into two 32-bit
                 // halves. The int casts keep the bit pattern even when the low half has its top
                 // bit set.
-                Int64 FileTimeInNanoSec64Bits = fileDescript.WriteTime.ToFileTime();
+                Int64 FileTimeIn100NanoSecIntervals = fileDescript.WriteTime.ToFileTime();
                 System.Runtime.InteropServices.ComTypes.FILETIME FileTime = new System.Runtime.InteropServices.ComTypes.FILETIME()
                 {
-                    dwLowDateTime = (int)(FileTimeInNanoSec64Bits & 0xFFFFFFFF),
-                    dwHighDateTime = (int)(FileTimeInNanoSec64Bits >> 32),
+                    dwLowDateTime = (int)(FileTimeIn100NanoSecIntervals & 0xFFFFFFFF),
+                    dwHighDateTime = (int)(FileTimeIn100NanoSecIntervals >> 32),
                 };
 
                 fileDescriptor.ftLastWriteTime = FileTime;
@@ -228,7 +228,7 @@ namespace GDRomExplorer.ShellDataTransfert
                 // Example: 5,000,000,000 bytes gives a high part of 1 and a low part of
                 // 705,032,704.
                 fileDescriptor.nFileSizeHigh = (uint)(fileDescript.FileSize >> 32 );
-                fileDescriptor.nFileSizeLow = (uint)(fileDescript.FileSize & (long)0xFFFFFFFF);
+                fileDescriptor.nFileSizeLow = (uint)(fileDescript.FileSize & 0xFFFFFFFF);
 
                 // Create pointer to fileDescriptor
                 int iSize = Marshal.SizeOf(fileDescriptor);
