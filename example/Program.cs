@@ -32,10 +32,7 @@ namespace GDRomExplorer.Example
             BuildDisc();
             var Actions = new UserActions();
             foreach (UserActions.Action Action in Enum.GetValues(typeof(UserActions.Action)))
-            {
-                var Current = Action;
-                Actions.SetHandler(Current, (sender, e) => MessageBox.Show(string.Format("{0} asked for {1}.", Current, Describe(((ToolStripItem)sender).Tag)), "Example"));
-            }
+                Actions.SetHandler(Action, (sender, e) => MessageBox.Show(string.Format("{0} asked for {1}.", Action, Describe(((ToolStripItem)sender).Tag)), "Example"));
             Actions.SetHandler(UserActions.Action.ShowPrimaryVolumeDescriptor, (sender, e) => ShowPrimaryVolumeDescriptor());
 
             var Images = new ImageList();
