@@ -28,10 +28,7 @@ namespace GDRomExplorer.Tests
         public MenuTests()
         {
             foreach (UserActions.Action Action in Enum.GetValues(typeof(UserActions.Action)))
-            {
-                var Current = Action;
-                Actions.SetHandler(Current, (sender, e) => Clicks.Add(Tuple.Create(Current, ((ToolStripItem)sender).Tag)));
-            }
+                Actions.SetHandler(Action, (sender, e) => Clicks.Add(Tuple.Create(Action, ((ToolStripItem)sender).Tag)));
             var Images = new ImageList();
             for (int i = 0; i < 4; i++)
                 Images.Images.Add(new Bitmap(16, 16));
